@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace App
+{
+	/// <summary>
+	/// Contract for deciding whether a list of text entries is acceptable.
+	/// </summary>
+	public interface IListValidator
+	{
+		/// <summary>
+		/// Returns true when the entries in p0 are acceptable.
+		/// </summary>
+		bool Validate(IList<string> p0);
+	}
+}

@@ -1,0 +1,278 @@
+using System;
+using System.IO;
+using System.Web;
+using System.Linq;
+using System.Text;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using System.Runtime.Serialization.Json;
+using System.Threading.Tasks;
+namespace App
+{
+    /// <summary>
+    /// Fetches a playlist page, follows each "load more" link found in the HTML, and gathers the
+    /// listed items.
+    /// </summary>
+    internal static class PlaylistClient
+    {
+        internal static async Task<List<PlaylistItem>> GetPlaylistAsync(string url)
+        {
+            var y = string.Empty;
+            var data = await HttpHelper.GetStringAsync(url);
+            y = data;
+
+            string finalString = data;
+            // Each pass reads the next-page link out of y, the HTML of the latest page; the loop
+            // ends once no link is found.
+            while (true)
+            {
+                var pattern = StringTable.GetString(3450);
+                string extractString = string.Empty;
+
+                try
+                {
+                    // The 100 ms timeout bounds the match on large pages; a timeout leaves
+                    // extractString empty, which ends paging.
+                    var xx = Regex.Match(y, pattern, RegexOptions.None, TimeSpan.FromMilliseconds(100));
+                    if (xx.Success)
+                    {
+                        extractString = xx.Groups[1].Value.Trim();
+                    }
+                }
+                catch (RegexMatchTimeoutException)
+                {
+                }
+
+                if (string.IsNullOrEmpty(extractString))
+                    break;
+
+                extractString = AppConfig.listNextUrl + extractString;
+                // Cleared before the request so that a failed fetch or parse leaves nothing to
+                // match, and the loop stops instead of requesting the same link forever.
+                y = string.Empty;
+
+                try
+                {
+                    var pageJson = await HttpHelper.GetStringAsync(extractString);
+                    var obj = FromJson<YouViewer.PlayListJsonObject>(pageJson);
+
+                    y = obj.NextPageHtml;
+                    // Only the item HTML is appended; the next-page HTML is used solely to find
+                    // the following link.
+                    finalString = finalString + obj.ContentHtml;
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            // Items are parsed once from the joined HTML, so duplicates across pages are dropped
+            // in one pass.
+            var result = PageParser.ParsePlaylistItems(finalString);
+            return result;
+        }
+
+        /// <summary>
+        /// Blocking twin of GetPlaylistAsync with the same paging and stop rules.
+        /// </summary>
+        internal static List<PlaylistItem> GetPlaylist(string url)
+        {
+            string finalString = string.Empty;
+            finalString = HttpHelper.GetString(url);
+            string y = finalString;
+            while (true)
+            {
+                Match xx;
+                var pattern = StringTable.GetString(3450);
+                string extractString = string.Empty;
+
+                try
+                {
+                    xx = Regex.Match(y, pattern, RegexOptions.None, TimeSpan.FromMilliseconds(100));
+                    if (xx.Success)
+                    {
+                        extractString = xx.Groups[1].Value.Trim();
+                    }
+                }
+                catch (RegexMatchTimeoutException)
+                {
+                }
+
+                if (string.IsNullOrEmpty(extractString))
+                    break;
+
+                extractString = AppConfig.listNextUrl + extractString;
+                // Cleared so a failed request ends the loop rather than repeating the same link.
+                y = string.Empty;
+
+                try
+                {
+                    var pageJson = HttpHelper.GetString(extractString);
+                    YouViewer.PlayListJsonObject obj = FromJson<YouViewer.PlayListJsonObject>(pageJson);
+
+                    y = obj.NextPageHtml;
+                    finalString = finalString + obj.ContentHtml;
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            return PageParser.ParsePlaylistItems(finalString);
+        }
+
+        /// <summary>
+        /// Serializes with DataContractJsonSerializer and decodes the bytes as UTF-8.
+        /// </summary>
+        internal static string ToJson<T>(T value)
+        {
+            var serializer = new DataContractJsonSerializer(typeof(T));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, value);
+            string json = Encoding.UTF8.GetString(stream.ToArray());
+            stream.Close();
+            return json;
+        }
+
+        /// <summary>
+        /// Throws if the JSON does not match T; the paging loops catch this and stop.
+        /// </summary>
+        internal static T FromJson<T>(string json)
+        {
+            var serializer = new DataContractJsonSerializer(typeof(T));
+            var stream = new MemoryStream(Encoding.UTF8.GetBytes(json));
+            T result = (T)serializer.ReadObject(stream);
+            return result;
+        }
+
+        private static class PageParser
+        {
+            private static string SuffixPattern = StringTable.GetString(1979);
+
+            internal static List<PlaylistItem> ParsePlaylistItems(string input)
+            {
+                var list = new List<PlaylistItem>();
+
+                Dictionary<string, string> dictWithYTid = new Dictionary<string, string>();
+
+                var extract = Regex.Matches(input, StringTable.GetString(3525), RegexOptions.None);
+                foreach (Match match in extract)
+                {
+                    var t = match.Groups[1].Value;
+                    var result = Regex.Match(t, StringTable.GetString(3556), RegexOptions.None);
+
+                    string playableTitle = string.Empty;
+                    if (result.Success)
+                    {
+                        playableTitle = result.Groups[1].Value;
+                        playableTitle = HttpUtility.HtmlDecode(playableTitle.Trim());
+
+                        // The link is whatever remains of the block after removing the matched
+                        // pattern.
+                        var ytid = Regex.Replace(t, StringTable.GetString(3631), "", RegexOptions.None).Trim();
+                        ytid = HttpUtility.HtmlDecode(ytid.Trim());
+
+                        if (!string.IsNullOrEmpty(ytid))
+                        {
+                            if (!ytid.Contains(StringTable.GetString(3654)))
+                            {
+                                if (!ytid.Contains(StringTable.GetString(3671)))
+                                {
+                                    if (!ytid.Contains(StringTable.GetString(3698)) && !string.IsNullOrEmpty(playableTitle))
+                                    {
+                                        var queryString = HttpUtility.ParseQueryString(playableTitle);
+                                        int indexValue = 0;
+                                        // Both the position and the id must be present in the
+                                        // query string; otherwise the item is skipped.
+                                        var hasIndex = int.TryParse(queryString[StringTable.GetString(3725)], out indexValue)
+                                            && !string.IsNullOrEmpty(queryString[StringTable.GetString(2926)]);
+
+                                        // Zero or negative positions are ignored.
+                                        if (hasIndex && indexValue > 0)
+                                        {
+                                            var vidIdRes = queryString[StringTable.GetString(2926)];
+                                            // The first occurrence of an id wins; later repeats
+                                            // are dropped even with another position.
+                                            if (!dictWithYTid.ContainsKey(vidIdRes))
+                                            {
+                                                dictWithYTid.Add(vidIdRes, string.Empty);
+
+                                                list.Add(new PlaylistItem
+                                                {
+                                                    Index = indexValue,
+                                                    Key = vidIdRes,
+                                                    Url = ytid,
+                                                });
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+
+                // Sorts by Index through CompareTo; equal indexes keep no guaranteed order.
+                list.Sort();
+
+                return list;
+            }
+
+            /// <summary>
+            /// Returns the name unchanged when unused, otherwise the name with a numbered suffix
+            /// that is not in the set.
+            /// </summary>
+            internal static string EnsureUniqueName(string url, HashSet<string> visitedNodes)
+            {
+                if (!visitedNodes.Contains(url))
+                {
+                    return url;
+                }
+
+                return GetNextFreeName(url + SuffixPattern, visitedNodes);
+            }
+
+            private static string GetNextFreeName(string pattern, HashSet<string> visitedNodes)
+            {
+                // If the pattern has no format slot, formatting returns it unchanged, so a fixed
+                // text is appended instead of searching.
+                string first = string.Format(pattern, (object)1);
+                if (first == pattern)
+                {
+                    return first + StringTable.GetString(753);
+                }
+                if (!visitedNodes.Contains(first))
+                {
+                    return first;
+                }
+
+                int min = 1;
+                // Doubles max until it names a free slot, e.g. 2, 4, 8; min always stays a taken
+                // number.
+                int max = 2;
+                while (visitedNodes.Contains(string.Format(pattern, (object)max)))
+                {
+                    min = max;
+                    max *= 2;
+                }
+
+                // Binary search between taken min and free max; with 1–5 taken it settles at min
+                // 5, max 6 and returns 6. Gaps below min can be skipped.
+                while (max != min + 1)
+                {
+                    int pivot = (max + min) / 2;
+                    if (visitedNodes.Contains(string.Format(pattern, (object)pivot)))
+                    {
+                        min = pivot;
+                    }
+                    else
+                    {
+                        max = pivot;
+                    }
+                }
+
+                return string.Format(pattern, (object)max);
+            }
+        }
+    }
+}
