@@ -17,49 +17,47 @@ namespace App
     {
         internal static async Task<List<PlaylistItem>> GetPlaylistAsync(string url)
         {
-            var y = string.Empty;
-            var data = await HttpHelper.GetStringAsync(url);
-            y = data;
+            var pageHtml = await HttpHelper.GetStringAsync(url);
 
-            string finalString = data;
-            // Each pass reads the next-page link out of y, the HTML of the latest page; the loop
-            // ends once no link is found.
+            string playlistHtml = pageHtml;
+            // Each pass reads the next-page link out of pageHtml, the HTML of the latest page; the
+            // loop ends once no link is found.
             while (true)
             {
                 var pattern = StringTable.GetString(3450);
-                string extractString = string.Empty;
+                string nextPageUrl = string.Empty;
 
                 try
                 {
                     // The 100 ms timeout bounds the match on large pages; a timeout leaves
-                    // extractString empty, which ends paging.
-                    var xx = Regex.Match(y, pattern, RegexOptions.None, TimeSpan.FromMilliseconds(100));
-                    if (xx.Success)
+                    // nextPageUrl empty, which ends paging.
+                    var match = Regex.Match(pageHtml, pattern, RegexOptions.None, TimeSpan.FromMilliseconds(100));
+                    if (match.Success)
                     {
-                        extractString = xx.Groups[1].Value.Trim();
+                        nextPageUrl = match.Groups[1].Value.Trim();
                     }
                 }
                 catch (RegexMatchTimeoutException)
                 {
                 }
 
-                if (string.IsNullOrEmpty(extractString))
+                if (string.IsNullOrEmpty(nextPageUrl))
                     break;
 
-                extractString = AppConfig.listNextUrl + extractString;
+                nextPageUrl = AppConfig.listNextUrl + nextPageUrl;
                 // Cleared before the request so that a failed fetch or parse leaves nothing to
                 // match, and the loop stops instead of requesting the same link forever.
-                y = string.Empty;
+                pageHtml = string.Empty;
 
                 try
                 {
-                    var pageJson = await HttpHelper.GetStringAsync(extractString);
-                    var obj = FromJson<YouViewer.PlayListJsonObject>(pageJson);
+                    var pageJson = await HttpHelper.GetStringAsync(nextPageUrl);
+                    var page = FromJson<YouViewer.PlayListJsonObject>(pageJson);
 
-                    y = obj.NextPageHtml;
+                    pageHtml = page.NextPageHtml;
                     // Only the item HTML is appended; the next-page HTML is used solely to find
                     // the following link.
-                    finalString = finalString + obj.ContentHtml;
+                    playlistHtml = playlistHtml + page.ContentHtml;
                 }
                 catch (Exception)
                 {
@@ -68,8 +66,7 @@ namespace App
 
             // Items are parsed once from the joined HTML, so duplicates across pages are dropped
             // in one pass.
-            var result = PageParser.ParsePlaylistItems(finalString);
-            return result;
+            return PageParser.ParsePlaylistItems(playlistHtml);
         }
 
         /// <summary>
@@ -77,48 +74,46 @@ namespace App
         /// </summary>
         internal static List<PlaylistItem> GetPlaylist(string url)
         {
-            string finalString = string.Empty;
-            finalString = HttpHelper.GetString(url);
-            string y = finalString;
+            string playlistHtml = HttpHelper.GetString(url);
+            string pageHtml = playlistHtml;
             while (true)
             {
-                Match xx;
                 var pattern = StringTable.GetString(3450);
-                string extractString = string.Empty;
+                string nextPageUrl = string.Empty;
 
                 try
                 {
-                    xx = Regex.Match(y, pattern, RegexOptions.None, TimeSpan.FromMilliseconds(100));
-                    if (xx.Success)
+                    Match match = Regex.Match(pageHtml, pattern, RegexOptions.None, TimeSpan.FromMilliseconds(100));
+                    if (match.Success)
                     {
-                        extractString = xx.Groups[1].Value.Trim();
+                        nextPageUrl = match.Groups[1].Value.Trim();
                     }
                 }
                 catch (RegexMatchTimeoutException)
                 {
                 }
 
-                if (string.IsNullOrEmpty(extractString))
+                if (string.IsNullOrEmpty(nextPageUrl))
                     break;
 
-                extractString = AppConfig.listNextUrl + extractString;
+                nextPageUrl = AppConfig.listNextUrl + nextPageUrl;
                 // Cleared so a failed request ends the loop rather than repeating the same link.
-                y = string.Empty;
+                pageHtml = string.Empty;
 
                 try
                 {
-                    var pageJson = HttpHelper.GetString(extractString);
-                    YouViewer.PlayListJsonObject obj = FromJson<YouViewer.PlayListJsonObject>(pageJson);
+                    var pageJson = HttpHelper.GetString(nextPageUrl);
+                    YouViewer.PlayListJsonObject page = FromJson<YouViewer.PlayListJsonObject>(pageJson);
 
-                    y = obj.NextPageHtml;
-                    finalString = finalString + obj.ContentHtml;
+                    pageHtml = page.NextPageHtml;
+                    playlistHtml = playlistHtml + page.ContentHtml;
                 }
                 catch (Exception)
                 {
                 }
             }
 
-            return PageParser.ParsePlaylistItems(finalString);
+            return PageParser.ParsePlaylistItems(playlistHtml);
         }
 
         /// <summary>
@@ -141,8 +136,7 @@ namespace App
         {
             var serializer = new DataContractJsonSerializer(typeof(T));
             var stream = new MemoryStream(Encoding.UTF8.GetBytes(json));
-            T result = (T)serializer.ReadObject(stream);
-            return result;
+            return (T)serializer.ReadObject(stream);
         }
 
         private static class PageParser
