@@ -147,55 +147,55 @@ namespace App
             {
                 var list = new List<PlaylistItem>();
 
-                Dictionary<string, string> dictWithYTid = new Dictionary<string, string>();
+                Dictionary<string, string> seenVideoIds = new Dictionary<string, string>();
 
-                var extract = Regex.Matches(input, StringTable.GetString(3525), RegexOptions.None);
-                foreach (Match match in extract)
+                var entryMatches = Regex.Matches(input, StringTable.GetString(3525), RegexOptions.None);
+                foreach (Match match in entryMatches)
                 {
-                    var t = match.Groups[1].Value;
-                    var result = Regex.Match(t, StringTable.GetString(3556), RegexOptions.None);
+                    var block = match.Groups[1].Value;
+                    var queryMatch = Regex.Match(block, StringTable.GetString(3556), RegexOptions.None);
 
-                    string playableTitle = string.Empty;
-                    if (result.Success)
+                    string query = string.Empty;
+                    if (queryMatch.Success)
                     {
-                        playableTitle = result.Groups[1].Value;
-                        playableTitle = HttpUtility.HtmlDecode(playableTitle.Trim());
+                        query = queryMatch.Groups[1].Value;
+                        query = HttpUtility.HtmlDecode(query.Trim());
 
                         // The link is whatever remains of the block after removing the matched
                         // pattern.
-                        var ytid = Regex.Replace(t, StringTable.GetString(3631), "", RegexOptions.None).Trim();
-                        ytid = HttpUtility.HtmlDecode(ytid.Trim());
+                        var link = Regex.Replace(block, StringTable.GetString(3631), "", RegexOptions.None).Trim();
+                        link = HttpUtility.HtmlDecode(link.Trim());
 
-                        if (!string.IsNullOrEmpty(ytid))
+                        if (!string.IsNullOrEmpty(link))
                         {
-                            if (!ytid.Contains(StringTable.GetString(3654)))
+                            if (!link.Contains(StringTable.GetString(3654)))
                             {
-                                if (!ytid.Contains(StringTable.GetString(3671)))
+                                if (!link.Contains(StringTable.GetString(3671)))
                                 {
-                                    if (!ytid.Contains(StringTable.GetString(3698)) && !string.IsNullOrEmpty(playableTitle))
+                                    if (!link.Contains(StringTable.GetString(3698)) && !string.IsNullOrEmpty(query))
                                     {
-                                        var queryString = HttpUtility.ParseQueryString(playableTitle);
-                                        int indexValue = 0;
+                                        var parameters = HttpUtility.ParseQueryString(query);
+                                        int index = 0;
                                         // Both the position and the id must be present in the
                                         // query string; otherwise the item is skipped.
-                                        var hasIndex = int.TryParse(queryString[StringTable.GetString(3725)], out indexValue)
-                                            && !string.IsNullOrEmpty(queryString[StringTable.GetString(2926)]);
+                                        var hasIndexAndId = int.TryParse(parameters[StringTable.GetString(3725)], out index)
+                                            && !string.IsNullOrEmpty(parameters[StringTable.GetString(2926)]);
 
                                         // Zero or negative positions are ignored.
-                                        if (hasIndex && indexValue > 0)
+                                        if (hasIndexAndId && index > 0)
                                         {
-                                            var vidIdRes = queryString[StringTable.GetString(2926)];
+                                            var videoId = parameters[StringTable.GetString(2926)];
                                             // The first occurrence of an id wins; later repeats
                                             // are dropped even with another position.
-                                            if (!dictWithYTid.ContainsKey(vidIdRes))
+                                            if (!seenVideoIds.ContainsKey(videoId))
                                             {
-                                                dictWithYTid.Add(vidIdRes, string.Empty);
+                                                seenVideoIds.Add(videoId, string.Empty);
 
                                                 list.Add(new PlaylistItem
                                                 {
-                                                    Index = indexValue,
-                                                    Key = vidIdRes,
-                                                    Url = ytid,
+                                                    Index = index,
+                                                    Key = videoId,
+                                                    Url = link,
                                                 });
                                             }
                                         }
@@ -216,26 +216,26 @@ namespace App
             /// Returns the name unchanged when unused, otherwise the name with a numbered suffix
             /// that is not in the set.
             /// </summary>
-            internal static string EnsureUniqueName(string url, HashSet<string> visitedNodes)
+            internal static string EnsureUniqueName(string name, HashSet<string> usedNames)
             {
-                if (!visitedNodes.Contains(url))
+                if (!usedNames.Contains(name))
                 {
-                    return url;
+                    return name;
                 }
 
-                return GetNextFreeName(url + SuffixPattern, visitedNodes);
+                return GetNextFreeName(name + SuffixPattern, usedNames);
             }
 
-            private static string GetNextFreeName(string pattern, HashSet<string> visitedNodes)
+            private static string GetNextFreeName(string pattern, HashSet<string> usedNames)
             {
                 // If the pattern has no format slot, formatting returns it unchanged, so a fixed
                 // text is appended instead of searching.
-                string first = string.Format(pattern, (object)1);
+                string first = string.Format(pattern, 1);
                 if (first == pattern)
                 {
                     return first + StringTable.GetString(753);
                 }
-                if (!visitedNodes.Contains(first))
+                if (!usedNames.Contains(first))
                 {
                     return first;
                 }
@@ -244,7 +244,7 @@ namespace App
                 // Doubles max until it names a free slot, e.g. 2, 4, 8; min always stays a taken
                 // number.
                 int max = 2;
-                while (visitedNodes.Contains(string.Format(pattern, (object)max)))
+                while (usedNames.Contains(string.Format(pattern, max)))
                 {
                     min = max;
                     max *= 2;
@@ -255,7 +255,7 @@ namespace App
                 while (max != min + 1)
                 {
                     int pivot = (max + min) / 2;
-                    if (visitedNodes.Contains(string.Format(pattern, (object)pivot)))
+                    if (usedNames.Contains(string.Format(pattern, pivot)))
                     {
                         min = pivot;
                     }
@@ -265,7 +265,7 @@ namespace App
                     }
                 }
 
-                return string.Format(pattern, (object)max);
+                return string.Format(pattern, max);
             }
         }
     }
