@@ -14,7 +14,6 @@ namespace App {
 		return ConstantPool.GetInt32(292);
         }
         private static string FormatSize(long size) {
-		string [] units;
 		int index;
             string[] names = new string[ConstantPool.GetInt32(296)];
             names[ConstantPool.GetInt32(300)] = StringTable.GetString(928);
@@ -26,13 +25,12 @@ namespace App {
             names[ConstantPool.GetInt32(324)] = StringTable.GetString(956);
             names[ConstantPool.GetInt32(328)] = StringTable.GetString(961);
             names[ConstantPool.GetInt32(332)] = StringTable.GetString(966);
-		units= names;
 		index=ConstantPool.GetInt32(336);
             while ((size >= ConstantPool.GetInt32(348))) {
 		index+=ConstantPool.GetInt32(340);
 		size=size/ConstantPool.GetInt32(344);
             }
-		return InternalSentinel10.Invoke(StringTable.GetString(971),((object)(size)),units[index]);
+		return InternalSentinel10.Invoke(StringTable.GetString(971),size,names[index]);
         }
     }
     
@@ -243,7 +241,7 @@ namespace App {
         public Int32TextConverter() {
         }
         public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
-            return IntegerFormatter.Invoke(((object)((int)(value))), StringTable.GetString(1043));
+            return IntegerFormatter.Invoke((int)value, StringTable.GetString(1043));
         }
 
         public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
@@ -251,7 +249,6 @@ namespace App {
         }
 
         private static string FormatSize(long size) {
-		string [] units;
 		int index;
             string[] names = new string[ConstantPool.GetInt32(356)];
             names[ConstantPool.GetInt32(360)] = StringTable.GetString(928);
@@ -263,13 +260,12 @@ namespace App {
             names[ConstantPool.GetInt32(384)] = StringTable.GetString(956);
             names[ConstantPool.GetInt32(388)] = StringTable.GetString(961);
             names[ConstantPool.GetInt32(392)] = StringTable.GetString(966);
-		units= names;
 		index=ConstantPool.GetInt32(396);
             while ((size >= ConstantPool.GetInt32(408))) {
 		index+=ConstantPool.GetInt32(400);
 		size=size/ConstantPool.GetInt32(404);
             }
-		return InternalSentinel10.Invoke(StringTable.GetString(971),((object)(size)),units[index]);
+		return InternalSentinel10.Invoke(StringTable.GetString(971),size,names[index]);
         }
     }
     
@@ -280,7 +276,7 @@ namespace App {
         public object Convert(object[] values, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
             double first = ((double)(values[ConstantPool.GetInt32(412)]));
             double second = ((double)(values[ConstantPool.GetInt32(416)]));
-            return ((object)(ProtectedHolderUmber.Invoke(ConstantPool.GetValue(420), ConstantPool.GetValue(428), first, second)));
+            return ProtectedHolderUmber.Invoke(ConstantPool.GetValue(420), ConstantPool.GetValue(428), first, second);
 
         }
 
@@ -302,8 +298,7 @@ namespace App {
         public BoolToTextConverter() {
         }
         public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
-            bool state = ((bool)(value));
-            if ((state == true)) {
+            if ((bool)value) {
                 return StringTable.GetString(1167);
             }
             return StringTable.GetString(1200);
@@ -311,9 +306,9 @@ namespace App {
         public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture) {
             string text = value as string;
             if ((StringEquality.Call(text, StringTable.GetString(1200)) == true)) {
-                return ((object)(ConstantPool.GetInt32(452) != 0));
+                return ConstantPool.GetInt32(452) != 0;
             }
-            return ((object)(ConstantPool.GetInt32(456) != 0));
+            return ConstantPool.GetInt32(456) != 0;
         }
     }
 }
