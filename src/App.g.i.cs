@@ -103,13 +103,12 @@ namespace App {
         internal static byte[] ReadResource(System.IO.Stream input) {
             byte[] result;
             {
-                object syncHandle;
-                LockAcquirer.Invoke(syncHandle=syncRoot);
+                LockAcquirer.Invoke(syncRoot);
                 try {
                     result = UnpackResource(97L, input);
                 }
                 finally {
-                    ProtectedHolderDune.Invoke(syncHandle);
+                    ProtectedHolderDune.Invoke(syncRoot);
                 }
                 return result;
             }
@@ -125,7 +124,7 @@ namespace App {
         }
         
         internal static byte[] UnpackResource(long seed, System.IO.Stream input) {
-            System.IO.Stream source = ((System.IO.Stream)(input));
+            System.IO.Stream source = input;
             System.IO.MemoryStream result = null;
             ushort flags = ((ushort)(ManagerHolder.Call(input)));
             flags = ((ushort)(~(flags)));
@@ -135,16 +134,10 @@ namespace App {
             if (((flags & 2) != 0)) {
                 System.Security.Cryptography.DESCryptoServiceProvider des = ProtectedHolderNutmeg.Invoke();
                 byte[] key = new byte[8];
-                {
-                    int keyRead;
-                    keyRead = StreamBlockReader.Call(input, key, 0, 8);
-                }
+                StreamBlockReader.Call(input, key, 0, 8);
                 DesKeyInitializer.Call(des, key);
                 byte[] iv = new byte[8];
-                {
-                    int ivRead;
-                    ivRead = StreamBlockReader.Call(input, iv, 0, 8);
-                }
+                StreamBlockReader.Call(input, iv, 0, 8);
                 bool ivEmpty = true;
                 foreach (byte value in iv) {
                     if ((value != 0)) {
@@ -177,10 +170,7 @@ namespace App {
                     {
                         int written;
                         while (((position + inputBlockSize) < StreamLength.Call(input))) {
-                            {
-                                int blockRead;
-                                blockRead = StreamBlockReader.Call(input, inputBlock, 0, inputBlockSize);
-                            }
+                            StreamBlockReader.Call(input, inputBlock, 0, inputBlockSize);
                             written = SerializerHolder.Call(transform, inputBlock, 0, inputBlockSize, outputBlock, 0);
                             RouterHolder.Call(decryptBuffer, outputBlock, 0, written);
                             position = (position + inputBlockSize);
@@ -189,10 +179,10 @@ namespace App {
                         {
                             byte[] finalBlock = FinalBlockTransformer.Call(transform, inputBlock, 0, ((int)((StreamLength.Call(input) - position))));
                             RouterHolder.Call(decryptBuffer, finalBlock, 0, finalBlock.Length);
-                            source = ((System.IO.Stream)(decryptBuffer));
+                            source = decryptBuffer;
                         }
                         SharedHolderIndia.Call(source, 0L);
-                        result = ((System.IO.MemoryStream)(decryptBuffer));
+                        result = decryptBuffer;
                     }
                 }
             }
@@ -225,10 +215,9 @@ namespace App {
                 return SharedHolderFern.Call(result);
             }
             {
-                int plainRead;
                 {
                     byte[] plain = new byte[(StreamLength.Call(input) - ListHolder.Call(input))];
-                    plainRead = StreamBlockReader.Call(input, plain, 0, plain.Length);
+                    StreamBlockReader.Call(input, plain, 0, plain.Length);
                     return plain;
                 }
             }
