@@ -8,8 +8,8 @@ namespace App
 	public interface IListValidator
 	{
 		/// <summary>
-		/// Returns true when the entries in p0 are acceptable.
+		/// Returns true when the entries are acceptable.
 		/// </summary>
-		bool Validate(IList<string> p0);
+		bool Validate(IList<string> entries);
 	}
 }
